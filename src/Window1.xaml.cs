@@ -23,6 +23,9 @@ namespace DentalChair
         TranslateTransform tf = new TranslateTransform();
         double previousX = 0;
         double previousY = 0;
+        TranslateTransform toothTf = new TranslateTransform();
+        double toothPreviousX = 0;
+        double toothPreviousY = 0;
 
         float angle;
         float chairBackangle = 0;
@@ -101,6 +104,14 @@ namespace DentalChair
         {
             if (e.LeftButton == MouseButtonState.Pressed)
             {
+                if(toothPreviousX == 0)
+                {
+                    toothPreviousX = e.MouseDevice.GetPosition(this).X;
+                    toothPreviousY = e.MouseDevice.GetPosition(this).Y;
+                }
+                toothTf.X = e.MouseDevice.GetPosition(this).X - toothPreviousX;
+                toothTf.Y = e.MouseDevice.GetPosition(this).Y - toothPreviousY;
+                ToothCleaner.RenderTransform = toothTf;
             }
         }
 
