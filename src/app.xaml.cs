@@ -3,6 +3,6 @@ namespace DentalChair {
 	/// <summary>
 	/// App
 	/// </summary>
-	public partial class App : System.Windows.Application {
+	public partial class App : Application {
 	}
 }
